@@ -52,7 +52,7 @@ namespace ComboBoxColumnDemo
             return countries;
         }
 
-        private void gvCustomersIn_CellEditEnded(object sender, GridViewCellEditEndedEventArgs e)
+        private void Grid_CellEditEnded(object sender, GridViewCellEditEndedEventArgs e)
         {
         }
 
